@@ -32,9 +32,6 @@ namespace Ссылки
         }
         public static void RunConverter()
         {
-            // Reference value the two validity flags are compared with when deciding to leave the
-            // loop.
-            bool b = true;
             while (!cycle)
             {
                 cycle1 = false;
@@ -122,7 +119,7 @@ namespace Ссылки
                 // The loop only ends when both dates passed their per-month checks. cycle1 and
                 // cycle2 are cleared at the top of each pass, so a valid start from an earlier
                 // attempt cannot carry over to a bad retry.
-                if (cycle1 == b && cycle2 == b) cycle = true;
+                if (cycle1 && cycle2) cycle = true;
                 else PABCSystem.PABCSystem.Writeln("Какие-то данные введены некорректно! Попробуй снова (или напиши мне в тг)");
             PABCSystem.PABCSystem.Writeln();
             PABCSystem.PABCSystem.Writeln();
