@@ -4,10 +4,9 @@ using PABCSystem;
 namespace Ссылки
 {
     /// <summary>
-    /// Lists the namespaces used for redirected input and output; count matches the four names in
-    /// ns.
+    /// Lists the namespaces the program uses; count matches the four names in ns.
     /// </summary>
-    [RedirectModeAttribute(count = 4, ns = "\u0010__RedirectIOMode\u0014System.Windows.Forms\nPABCSystem\u000EPABCExtensions")]
+    [UsedNamespaces(count = 4, ns = "\u0010__RedirectIOMode\u0014System.Windows.Forms\nPABCSystem\u000EPABCExtensions")]
     public class Program
     {
         public static string output;
@@ -175,7 +174,7 @@ namespace Ссылки
     }
 }
 
-public class RedirectModeAttribute : Attribute
+public class UsedNamespacesAttribute : Attribute
 {
     public string ns;
     public int count;
